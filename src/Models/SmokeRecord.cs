@@ -16,7 +16,7 @@ namespace SmokingCalculator.Models
         public static event Action Changed;
 
         public static List<DateTime> Times =>
-            Application.Current.Properties.TryGetValue(Key, out var text) && text.ToString() != ""
+            Application.Current.Properties.TryGetValue(Key, out var text)
                 ? text.ToString().Split(';').Select(t => DateTime.Parse(t, null, DateTimeStyles.RoundtripKind)).ToList()
                 : new List<DateTime>();
 

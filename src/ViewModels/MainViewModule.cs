@@ -17,7 +17,7 @@ namespace SmokingCalculator.ViewModels
             });
         }
 
-        TimeSpan SinceLast => SmokeRecord.Times.Count == 0 ? TimeSpan.Zero : DateTime.Now - SmokeRecord.Times.Last();
+        TimeSpan SinceLast => SmokeRecord.Times.Select(time => DateTime.Now - time).LastOrDefault();
 
         public int Days => SinceLast.Days;
 
