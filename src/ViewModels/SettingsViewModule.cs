@@ -2,7 +2,7 @@ using Xamarin.Forms;
 
 namespace SmokingCalculator.ViewModels
 {
-    public class SettingsViewModule : BaseViewModule
+    public class SettingsViewModule
     {
         // The app's theme: the phone's own (Unspecified), Light or Dark; kept, and applied again when the app starts.
         public OSAppTheme Theme
