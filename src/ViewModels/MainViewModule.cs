@@ -26,6 +26,6 @@ namespace SmokingCalculator.ViewModels
         public int Minutes => SinceLast.Minutes;
 
         // The button's CommandParameter is read when the page loads, so the time of the press is taken here.
-        public ICommand MasturbatedCommand { get; } = new Command(() => SmokeRecord.AddAsync(DateTime.Now));
+        public ICommand SmokedCommand { get; } = new Command(() => SmokeRecord.AddAsync(DateTime.Now));
     }
 }
