@@ -1,12 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
 namespace SmokingCalculator.Views
 {
-  [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-  public partial class WalkthroughItemPage : global::Xamarin.Forms.ContentView
-  {
-    public WalkthroughItemPage() : base()
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class WalkthroughItemPage : ContentView
     {
-      // Loads the markup; its label and image bind to Content and ImagePath.
-      this.InitializeComponent();
+        public WalkthroughItemPage()
+        {
+            // Loads the markup; its label and image bind to Content and ImagePath.
+            InitializeComponent();
+        }
     }
-  }
 }
